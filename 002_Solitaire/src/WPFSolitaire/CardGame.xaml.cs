@@ -96,7 +96,7 @@ namespace WPFSolitaire
         /// <summary>
         /// If this is true, then each animation will be shown.
         /// </summary>
-        private bool showMoves = true;
+        private bool showMoves = Settings.Default.ShowCardMoves;
 
         /// <summary>
         /// If this is 0 or more, we want to use a specific seed when starting a new game
@@ -621,6 +621,7 @@ namespace WPFSolitaire
         /// <param name="e"></param>
         private void menuTest_Click(object sender, RoutedEventArgs e)
         {
+            new TestSurface().Show();
         }
         #endregion
 
@@ -971,13 +972,13 @@ namespace WPFSolitaire
             // Capture is released before any early return, so it is never left held.
             mainCanvas.ReleaseMouseCapture();
 
-            if (ignoreMouse.Ignore || gameRules == null) return;
             // This swallows the release of the right button that triggered pretendDoubleClick.
             if (inDoubleClick)
             {
                 inDoubleClick = false;
                 return;
             }
+            if (ignoreMouse.Ignore || gameRules == null) return;
             try
             {
                 // The level is held for the whole handling. The finally block releases it even on

@@ -319,6 +319,8 @@ namespace Solitaire.Legacy
 			OnCardMove(card, origLoc, loc);
 			if (stack is Discard)
 				OnStackChanged(stack);
+			if (origStack is Discard)
+				OnStackChanged(origStack);
 
 			// The new top card of the source stack is turned face up only if that stack still has
 			// cards, so an emptied stack is left alone.

@@ -25,5 +25,29 @@ namespace Solitaire.Legacy
 
             }
         }
+
+        public class Foundation : PlayingStack
+        {
+            /// <summary>The rank an empty foundation accepts.</summary>
+            private CardNumbers _firstCard = CardNumbers.Ace;
+            public CardNumbers FirstCard
+            {
+                get { return _firstCard; }
+                set { _firstCard = value; }
+            }
+
+            private FoundationBuildType _foundationBuildType = FoundationBuildType.UpInSuit;
+            public FoundationBuildType FoundationBuildType
+            {
+                get { return _foundationBuildType; }
+                set { _foundationBuildType = value; }
+            }
+
+            internal Foundation(int StackID, int x, int y, SelectableCard SelectableCard)
+                : base(StackID, new Point(x, y), SelectableCard)
+            {
+
+            }
+        }
     }
 }

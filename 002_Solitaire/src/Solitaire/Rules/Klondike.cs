@@ -82,6 +82,15 @@ namespace Solitaire.Rules
         }
     }
 
+    [GameRule("Klondike (Draw 3)", GameRuleType.Klondike)]
+    public class Klondike3 : Klondike
+    {
+        public Klondike3()
+            : base()
+        {
+        }
+    }
+
     [GameRule("Yukon", GameRuleType.Klondike)]
     public class Yukon : Klondike
     {

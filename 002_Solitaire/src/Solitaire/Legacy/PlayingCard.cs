@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace Solitaire.Backend
+namespace Solitaire.Legacy
 {
     /// <summary>
     /// This represents a card that is playable in Solitaire.

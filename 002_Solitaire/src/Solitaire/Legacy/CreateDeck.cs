@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 
-namespace Solitaire.Backend {
+namespace Solitaire.Legacy {
 	/// <summary>
 	/// Provides a means of creating the card decks used in the game.
 	/// </summary>
@@ -36,7 +36,7 @@ namespace Solitaire.Backend {
 				for (SuitID = 0; SuitID < 4; SuitID++) {
 					for (NumberID = 1; NumberID <= 13; NumberID++) {
 						if (Stripe == CardStripe.StandardDeck) {
-							PlayingCard = new PlayingCard((Backend.CardSuits)SuitID, (Backend.CardNumbers)NumberID);
+							PlayingCard = new PlayingCard((CardSuits)SuitID, (CardNumbers)NumberID);
 							_cards.Add(PlayingCard);
 						}
 					}
@@ -44,7 +44,7 @@ namespace Solitaire.Backend {
 			} else if (Stripe == CardStripe.Clubs) {
 				//*Adding a single suit of cards
 				for (NumberID = 1; NumberID <= 13; NumberID++) {
-					PlayingCard = new PlayingCard(CardSuits.Clubs, (Backend.CardNumbers)NumberID);
+					PlayingCard = new PlayingCard(CardSuits.Clubs, (CardNumbers)NumberID);
 					_cards.Add(PlayingCard);
 				}
 			} else {
