@@ -382,9 +382,9 @@ namespace WPFSolitaire
                 try
                 {
                     var x = gameStopwatch.Elapsed;
-                    // For example, 125 seconds elapsed gives TotalMinutes 2.08 and Seconds 5,
+                    // For example, 125 seconds elapsed gives 2 whole minutes and Seconds 5,
                     // shown as "2:05".
-                    var str = String.Format("{0:f0}:{1:d2}", x.TotalMinutes, Convert.ToInt32(x.Seconds));
+                    var str = String.Format("{0}:{1:d2}", (int)x.TotalMinutes, Convert.ToInt32(x.Seconds));
                     lblTime.SetValue(ContentProperty, str);
                 }
                 catch (Exception ex)
@@ -609,8 +609,10 @@ namespace WPFSolitaire
         /// <param name="e"></param>
         private void menuAbout_Click(object sender, RoutedEventArgs e)
         {
-            MessageBox.Show("Temp About Page\r\nCurrent Seed:" + gameRules.Seed);
-            _drawingSurfaces.RePlaceAllCards(false);
+            // After a win, or before the first deal, there is no game and so no seed or cards.
+            MessageBox.Show("Temp About Page" + (gameRules == null ? "" : "\r\nCurrent Seed:" + gameRules.Seed));
+            if (gameRules != null)
+                _drawingSurfaces.RePlaceAllCards(false);
         }
         #endregion
 
@@ -679,7 +681,7 @@ namespace WPFSolitaire
             }
             try
             {
-                Title = String.Format("Solitaire - {0}", Settings.Default.LastPlayedGame);
+                Title = String.Format("Solitaire - {0}", ChosenGame);
             }
             catch (Exception)
             {

@@ -75,13 +75,14 @@ namespace Solitaire.Drawing
             // it.
             if (Card.Highlighted)
             {
-                OuterGlowBitmapEffect glow = new OuterGlowBitmapEffect();
-                glow.GlowSize = 10;
-                box.BitmapEffect = glow;
+                DropShadowEffect glow = new DropShadowEffect();
+                glow.ShadowDepth = 0;
+                glow.BlurRadius = 10;
+                box.Effect = glow;
             }
             else
             {
-                box.BitmapEffect = null;
+                box.Effect = null;
             }
         }
 

@@ -70,6 +70,7 @@ namespace Solitaire.Legacy
 
     public enum FoundationBuildType
     {
+        NoBuildType,
         UpInSuit
     }
 

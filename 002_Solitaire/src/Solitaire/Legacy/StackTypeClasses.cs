@@ -36,7 +36,7 @@ namespace Solitaire.Legacy
                 set { _firstCard = value; }
             }
 
-            private FoundationBuildType _foundationBuildType = FoundationBuildType.UpInSuit;
+            private FoundationBuildType _foundationBuildType = FoundationBuildType.NoBuildType;
             public FoundationBuildType FoundationBuildType
             {
                 get { return _foundationBuildType; }

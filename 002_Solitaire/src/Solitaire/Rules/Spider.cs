@@ -52,14 +52,14 @@ namespace Solitaire.Rules
 
         public override void DealCards()
         {
-            // Five rows over ten columns deal 50 cards, face down except the last row's first
-            // four; the loop below adds a sixth card to those four, giving 54 dealt.
+            // Five rows over ten columns deal 50 cards, face down except the last row's last
+            // six; the loop below adds a face-up sixth card to the first four, giving 54 dealt.
             for (int r = 0; r < 5; r++)
                 for (int t = 0; t < 10; t++)
                 {
                     var c = GameBoard.Deck.LookTopCard();
                     c.IsFaceShowing = false;
-                    if (r == 4 && t < 4)
+                    if (r == 4 && t >= 4)
                         c.IsFaceShowing = true;
 
                     this.MoveCardToStack(c, GameBoard.Tableaus[t], false, true);
