@@ -677,7 +677,8 @@ namespace WPFSolitaire
             if (t == null)
             {
                 t = (Type)gameList["Klondike"];
-                MessageBox.Show(String.Format("Something wrong. Starting Klondike instead of '{0}'", Settings.Default.LastPlayedGame));
+                MessageBox.Show(String.Format("Something wrong. Starting Klondike instead of '{0}'", ChosenGame));
+                ChosenGame = "Klondike";
             }
             try
             {
@@ -718,6 +719,7 @@ namespace WPFSolitaire
             BackgroundWorker worker = new BackgroundWorker();
 
             worker.DoWork += new DoWorkEventHandler(worker_dealCards);
+            worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_dealCardsCompleted);
             worker.RunWorkerAsync();
         }
         #endregion
@@ -741,6 +743,13 @@ namespace WPFSolitaire
             gameStopwatch.Start();
             gameTimer.Start();
             _drawingSurfaces.SetCardBounds();
+        }
+        private void worker_dealCardsCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // The worker hands an exception thrown while dealing to this handler instead of
+            // raising it, so it is shown here.
+            if (e.Error != null)
+                MessageBox.Show("Problem dealing the cards:" + e.Error);
         }
         #endregion
         #region animation event finished events

@@ -77,6 +77,9 @@ namespace Solitaire.Backend
             }
             while (UnderUnderCard != null);
 
+            // An earlier selection is cleared first, so the first click selects the dropped card
+            // rather than deselecting it or leaving another card as FirstCard.
+            ResetSelectedCards();
             // The status of the selecting click is discarded; only the click on the target decides
             // the result.
             MoveStatus m = this.HandleClickedCardObject(Card, false);

@@ -26,7 +26,7 @@ namespace WPFSolitaire.GameRules
 
         /// <summary>
         /// Returns rule types keyed and sorted by rule name, from this assembly first and then from
-        /// each DLL in the current working directory.
+        /// each DLL in the application's folder that loads as an assembly.
         /// </summary>
         internal static System.Collections.Generic.SortedList<string, System.Type> GetRules()
         {
@@ -39,7 +39,7 @@ namespace WPFSolitaire.GameRules
             ReflectOnAssembly(assm, ref results);
             
             // now iterate though all the dlls
-            string[] strDLLFiles = System.IO.Directory.GetFiles(".", "*.dll");
+            string[] strDLLFiles = System.IO.Directory.GetFiles(System.AppDomain.CurrentDomain.BaseDirectory, "*.dll");
             for (int fileno = 0; fileno < strDLLFiles.Length; ++fileno)
             {
                 System.IO.FileInfo fi =
@@ -48,8 +48,16 @@ namespace WPFSolitaire.GameRules
                 string strNoDotDLLName =
                     fi.Name.Substring(0, fi.Name.Length - 4);
                 // load this "Assembly"
-                System.Reflection.Assembly anotherAssembly =
-                    System.Reflection.Assembly.Load(strNoDotDLLName);
+                System.Reflection.Assembly anotherAssembly;
+                try
+                {
+                    anotherAssembly = System.Reflection.Assembly.Load(strNoDotDLLName);
+                }
+                catch (System.Exception ex) when (ex is System.IO.IOException || ex is System.BadImageFormatException)
+                {
+                    // A native DLL, or one the runtime does not load by name, holds no rules.
+                    continue;
+                }
                 // The reference comparison skips the executing assembly, so its rules are not
                 // added twice.
                 if ((object)anotherAssembly != (object)assm)

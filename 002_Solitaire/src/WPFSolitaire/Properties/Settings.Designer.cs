@@ -51,7 +51,7 @@ namespace WPFSolitaire.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("g:\\Vault\\Wallpapers\\Arbitrary_Watercolors_by_sample_artist.jpg")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Default")]
         public string BackgroundImage {
             get {
                 return ((string)(this["BackgroundImage"]));

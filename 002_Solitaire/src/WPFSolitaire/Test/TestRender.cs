@@ -17,8 +17,8 @@ namespace WPFSolitaire.Test
             // after layout sets the bitmap size.
             vb.Height = 135;
             Trace.WriteLine("WIDTH:" + vb.Height);
-            vb.Measure(new System.Windows.Size((int)vb.Width, (int)vb.Height));
-            vb.Arrange(new Rect(new System.Windows.Size((int)vb.Width, (int)vb.Height)));
+            vb.Measure(new System.Windows.Size(double.PositiveInfinity, vb.Height));
+            vb.Arrange(new Rect(vb.DesiredSize));
 
             // 96 DPI means one bitmap pixel per device-independent unit.
             RenderTargetBitmap rtb = new RenderTargetBitmap((int)vb.ActualWidth, (int)vb.ActualHeight, 96, 96, PixelFormats.Pbgra32);
