@@ -15,8 +15,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
 using System.Windows.Shapes;
 using System.Windows.Threading;
-using CheckboxMenuItem = System.Windows.Controls.MenuItem;
-using ColorPicker = System.Windows.Forms.ColorDialog;
 
 using Point = System.Windows.Point;
 
@@ -489,7 +487,7 @@ namespace WPFSolitaire
         /// <param name="e"></param>
         private void menuSetColor_Click(object sender, RoutedEventArgs e)
         {
-            ColorPicker colorDlg = new ColorPicker();
+            System.Windows.Forms.ColorDialog colorDlg = new System.Windows.Forms.ColorDialog();
             colorDlg.SolidColorOnly = true;
             colorDlg.FullOpen = true;
             Color c = Settings.Default.BackgroundColor;
@@ -547,7 +545,7 @@ namespace WPFSolitaire
         /// <param name="e"></param>
         private void menuChooseCardFace_Click(object sender, RoutedEventArgs e)
         {
-            CheckboxMenuItem mi = sender as CheckboxMenuItem;
+            MenuItem mi = sender as MenuItem;
             // This is the value kept when the header matches no case.
             string newCardface = "CardImagesOrnamental";
             switch(mi.Header.ToString())
