@@ -382,7 +382,7 @@ namespace WPFSolitaire
                     var x = gameStopwatch.Elapsed;
                     // For example, 125 seconds elapsed gives 2 whole minutes and Seconds 5,
                     // shown as "2:05".
-                    var str = String.Format("{0}:{1:d2}", (int)x.TotalMinutes, Convert.ToInt32(x.Seconds));
+                    var str = String.Format("{0}:{1:d2}", (int)x.TotalMinutes, x.Seconds);
                     lblTime.SetValue(ContentProperty, str);
                 }
                 catch (Exception ex)
@@ -674,7 +674,7 @@ namespace WPFSolitaire
 
             if (t == null)
             {
-                t = (Type)gameList["Klondike"];
+                t = gameList["Klondike"];
                 MessageBox.Show(String.Format("Something wrong. Starting Klondike instead of '{0}'", ChosenGame));
                 ChosenGame = "Klondike";
             }

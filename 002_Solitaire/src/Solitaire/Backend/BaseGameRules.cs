@@ -72,8 +72,7 @@ namespace Solitaire.Backend
             {
                 UnderUnderCard.Visible = true;
                 UnderUnderCard.IsFaceShowing = true;
-                PlayingCard temp = UnderUnderCard.UnderCard;
-                UnderUnderCard = temp;
+                UnderUnderCard = UnderUnderCard.UnderCard;
             }
             while (UnderUnderCard != null);
 
@@ -768,8 +767,7 @@ namespace Solitaire.Backend
             {
                 for (int i = vDeck.Count - 1; i >= 0; i--)
                 {
-                    PlayingCard tmp = vDeck[i];
-                    vCollection.Add(tmp);
+                    vCollection.Add(vDeck[i]);
                 }
             }
             return new PreparedDeck(vCollection.ToArray());

@@ -79,8 +79,7 @@ namespace Solitaire.Backend
         {
             // Peek and Pop throw ArgumentOutOfRangeException on an empty collection, because the
             // index becomes -1.
-            PlayingCard tmpCard = (PlayingCard)_cards[_cards.Count - 1];
-            return tmpCard;
+            return (PlayingCard)_cards[_cards.Count - 1];
         }
         /// <summary>
         /// Remove a card from the collection

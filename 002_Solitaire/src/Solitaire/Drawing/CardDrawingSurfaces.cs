@@ -8,7 +8,6 @@ using System.Windows.Media.Effects;
 using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using Solitaire.Drawing.Animation;
-using System.Diagnostics;
 using System.Windows.Resources;
 using Solitaire.Legacy;
 
@@ -144,9 +143,6 @@ namespace Solitaire.Drawing
         /// </summary>
         private void SetupWorkingSurfaceThreaded()
         {
-            Stopwatch w = new Stopwatch();
-            w.Start();
-
             if (_stacks == null || _stacks.Length == 0)
                 return;
 
@@ -163,7 +159,6 @@ namespace Solitaire.Drawing
             movingCanvas.Width = 100;
             movingCanvas.Height = 100;
             movingCanvas.Visibility = Visibility.Hidden;
-            Viewbox test = null;
 
             for (int stackPosition = 0; stackPosition < _stacks.Length; stackPosition++)
             {
@@ -199,7 +194,6 @@ namespace Solitaire.Drawing
                     {
                         PlayingCard Card = _stacks[stackPosition].Cards[cardNum];
                         Viewbox cardBox = cardImages.GetCard(Card);
-                        test = cardBox;
                         playingCanvas.Children.Add(cardBox);
 
                         cardBox.SetValue(Canvas.TopProperty, Card.Bounds.Top);
@@ -305,14 +299,12 @@ namespace Solitaire.Drawing
             if (playingCanvas == null || _stacks == null)
                 return Size.Empty;
             
-            Stopwatch s = new Stopwatch();
-            s.Start();
             _cardBounds = Rect.Empty;
-            foreach (PlayingStack s1 in _stacks)
+            foreach (PlayingStack stack in _stacks)
             {
                 // Starting from Rect.Empty, the first union yields that pile's rectangle
                 // unchanged.
-                _cardBounds = Rect.Union(_cardBounds, s1.BoundsWithCards);
+                _cardBounds = Rect.Union(_cardBounds, stack.BoundsWithCards);
             }
             Rect currentPlayingArea = new Rect(0d, 0d, playingCanvas.ActualWidth, playingCanvas.ActualHeight);
             // The canvas only grows. For example, cards reaching 900x600 on an 800x700 canvas give

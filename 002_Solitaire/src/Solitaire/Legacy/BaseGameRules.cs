@@ -95,8 +95,7 @@ namespace Solitaire.Legacy
 			{
 				tmpCard.Visible = true;
 				tmpCard.IsFaceShowing = true;
-				PlayingCard tmpCard2 = tmpCard.UnderCard;
-				tmpCard = tmpCard2;
+				tmpCard = tmpCard.UnderCard;
 			}
 			while (tmpCard != null);
 
@@ -818,8 +817,7 @@ namespace Solitaire.Legacy
 				// This branch only reverses the order, so the seed has no effect on the deal.
 				for (int i = faceDownCards.Count-1; i >= 0; i--)
 				{
-					PlayingCard nextCard = faceDownCards[i];
-					finalCards.Add(nextCard);
+					finalCards.Add(faceDownCards[i]);
 				}
 			}
 

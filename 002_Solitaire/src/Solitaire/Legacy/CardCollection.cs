@@ -51,8 +51,7 @@ namespace Solitaire.Legacy
         public PlayingCard Peek()
         {
             // Throws when the collection is empty; callers must check Count first.
-            PlayingCard c = (PlayingCard)_cards[_cards.Count - 1];
-            return c;
+            return (PlayingCard)_cards[_cards.Count - 1];
         }
 
         public Boolean Remove(PlayingCard Card)

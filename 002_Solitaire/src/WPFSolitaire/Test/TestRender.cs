@@ -11,8 +11,6 @@ namespace WPFSolitaire.Test
     {
         internal static void RenderBitmap(Viewbox vb)
         {
-            Stopwatch st = new Stopwatch();
-            st.Start();
             // Only the height is set; the Viewbox works out its width itself, and the actual size
             // after layout sets the bitmap size.
             vb.Height = 135;
