@@ -658,9 +658,9 @@ namespace WPFSolitaire
                 {
                     foreach (PlayingCard c in stack.Cards)
                     {
-                        CardViewbox cpi = c.DrawingObject as CardViewbox;
+                        CardViewbox box = c.DrawingObject as CardViewbox;
                         c.DrawingObject = null;
-                        cpi.Card = null;
+                        box.Card = null;
                     }
                 }
             }

@@ -43,7 +43,7 @@ namespace WPFSolitaire
                 MessageBox.Show("EX:" + ex);
             }
 
-            this.KeyDown += new KeyEventHandler(Window1_KeyDown);
+            this.KeyDown += new KeyEventHandler(TestSurface_KeyDown);
 
             this.mainCanvas.MouseDown += new MouseButtonEventHandler(mainCanvas_MouseDown);
 
@@ -113,7 +113,7 @@ namespace WPFSolitaire
         }
 
 
-        private void Window1_KeyDown(object sender, KeyEventArgs e)
+        private void TestSurface_KeyDown(object sender, KeyEventArgs e)
         {
             // Pressing Alt (seen as Key.System) shows or hides the menu.
             if (e.Key == Key.System)

@@ -197,15 +197,15 @@ namespace Solitaire.Backend
                 switch (VictoryCondition)
                 {
                     case VictoryCondition.Standard:
-                        int fourEvens = 0;
+                        int cardCount = 0;
                         // A Standard win means every card of the dealt deck lies in the
                         // foundations. deckCount stays -1 until SetupBoardAndCards runs, so no
                         // count can match before then.
                         foreach (Foundation f in GameBoard.Foundations)
                         {
-                            fourEvens = fourEvens + f.CardCount;
+                            cardCount = cardCount + f.CardCount;
                         }
-                        if (fourEvens == deckCount)
+                        if (cardCount == deckCount)
                             return true;
                         else
                             return false;

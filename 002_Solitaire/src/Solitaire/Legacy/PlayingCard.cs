@@ -180,19 +180,19 @@ namespace Solitaire.Legacy
                 // must be in its Stack for the loop to end. Example: the old stack holds K (this),
                 // then Q, then J on top. The pops give J, Q, K, and popping vStack back gives K,
                 // Q, J, so K lands first and J stays on top.
-                PlayingCard II;
+                PlayingCard card;
                 do
                 {
-                    II= Stack.GetTopCard();
-                    vStack.Push(II);
+                    card = Stack.GetTopCard();
+                    vStack.Push(card);
                 }
-                while (II != this);
+                while (card != this);
 
                 // vStack holds at least this card, so this loop always runs at least once.
                 do
                 {
-                    II= (PlayingCard )vStack.Pop();
-                    NewStack.AddTopCard(II);
+                    card = (PlayingCard)vStack.Pop();
+                    NewStack.AddTopCard(card);
                 }
                 while (vStack.Count > 0);
 

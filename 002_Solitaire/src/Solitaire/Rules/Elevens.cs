@@ -41,9 +41,9 @@ namespace Solitaire.Rules
             {
                 if (GameBoard.Tableaus[i].CardCount == 0 && GameBoard.Deck.CardCount > 0)
                 {
-                    PlayingCard t = GameBoard.Deck.LookTopCard();
-                    t.IsFaceShowing = true;
-                    MoveCardToStack(t, GameBoard.Tableaus[i], false, true);
+                    PlayingCard card = GameBoard.Deck.LookTopCard();
+                    card.IsFaceShowing = true;
+                    MoveCardToStack(card, GameBoard.Tableaus[i], false, true);
                 }
             }
         }
